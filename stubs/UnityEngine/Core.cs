@@ -56,7 +56,6 @@ namespace UnityEngine
 	{
 		[NonSerialized] internal readonly List<Component> components = new List<Component>();
 		[NonSerialized] internal bool keepOnLoad;
-		[NonSerialized] internal bool inScene;
 		bool activeSelfValue = true;
 		public string tag = "Untagged";
 
@@ -65,7 +64,6 @@ namespace UnityEngine
 		{
 			this.name = name;
 			AddComponent<Transform>();
-			inScene = true;
 			Engine.objects.Add(this);
 		}
 
@@ -87,6 +85,7 @@ namespace UnityEngine
 			return c;
 		}
 		public T GetComponent<T>() where T : class { return components.OfType<T>().FirstOrDefault(); }
+		public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
 		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 		public T GetComponentInChildren<T>() where T : class
 		{

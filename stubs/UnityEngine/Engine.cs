@@ -207,7 +207,6 @@ namespace UnityEngine
 		}
 		static void Prefab(GameObject g)
 		{
-			g.inScene = false;
 			Engine.objects.Remove(g);
 			foreach (Transform child in g.transform.children) Prefab(child.gameObject);
 		}

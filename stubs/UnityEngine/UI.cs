@@ -34,7 +34,7 @@ namespace UnityEngine.UI
 	public class Selectable : Behaviour
 	{
 		public bool interactable = true;
-		public ColorBlock colors;
+		public ColorBlock colors = new ColorBlock { normalColor = Color.white };
 	}
 
 	public class Button : Selectable { }
