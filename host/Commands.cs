@@ -92,7 +92,14 @@ namespace Host
 			if (drive != null)
 				output.WriteLine("playerCar: position " + car.transform.position + " heading " + F(car.transform.eulerAngles.y)
 					+ " hiz " + drive.hiz.ToString("F4", CultureInfo.InvariantCulture) + " health " + F(drive.health));
-			output.WriteLine("sounds: " + string.Join(", ", Engine.soundsPlayed));
+			// A sound played again and again in a row is shown once, with its count.
+			var sounds = new System.Collections.Generic.List<string>();
+			for (int i = 0, run; i < Engine.soundsPlayed.Count; i += run)
+			{
+				for (run = 1; i + run < Engine.soundsPlayed.Count && Engine.soundsPlayed[i + run] == Engine.soundsPlayed[i]; run++) { }
+				sounds.Add(Engine.soundsPlayed[i] + (run > 1 ? " x" + run : ""));
+			}
+			output.WriteLine("sounds: " + string.Join(", ", sounds));
 			Engine.soundsPlayed.Clear();
 			output.WriteLine("prefs: " + string.Join(" ", PlayerPrefs.All.Select(p => p.Key + "=" + p.Value)));
 		}

@@ -83,7 +83,7 @@ namespace Host
 			}
 			for (int i = 1; i <= 3; i++) Resources.Register("otonomCar" + i, TrafficCar(i));
 			GameObject goal = Obj("goal");
-			goal.Box(2.4f, 1, 4.4f, true);
+			goal.Box(4.4f, 1, 4.4f, true);
 			goal.Add<goalMiniMap>();
 			Resources.Register("goal", goal);
 			GameObject start = Obj("start");
@@ -231,8 +231,10 @@ namespace Host
 			}
 		}
 
-		// Lots: 7 rows of 14, row r at z 18 + 8r, column c at x 78 + 4.5c, all facing +z.
-		public static Vector3 LotPosition(int lot) { return new Vector3(78 + 4.5f * (lot % 14), 0, 18 + 8 * (lot / 14)); }
+		// Lots: 7 rows of 14 at x 80 + 4.5c, all facing +z; rows stand back to back in pairs with
+		// aisles between the pairs, and a lane runs round them inside the boundary.
+		static readonly float[] rowZ = { 18, 22, 32, 36, 46, 50, 66 };
+		public static Vector3 LotPosition(int lot) { return new Vector3(80 + 4.5f * (lot % 14), 0, rowZ[lot / 14]); }
 
 		static void BuildLevel()
 		{

@@ -147,7 +147,9 @@ namespace UnityEngine
 				bool engine = type.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
+#pragma warning disable SYSLIB0050 // [NonSerialized] marks what a copy does not take, as in Unity
 					if (f.IsNotSerialized || f.IsInitOnly) continue;
+#pragma warning restore SYSLIB0050
 					if (!engine && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
 					f.SetValue(copy, Remap(f.GetValue(source), map));
 				}
