@@ -26,19 +26,34 @@ namespace Tests
 			foreach (string line in lines) Commands.Run(line, output);
 			return output.ToString();
 		}
-		/// <summary>From the logo to the menu.</summary>
-		public static string Menu(params string[] lines)
+		/// <summary>From the logo to the menu, with the highest unlocked stage given.</summary>
+		public static string Menu(int playerLevel = 0)
 		{
-			return Start("frames 200") + Type(lines);
+			Start();
+			PlayerPrefs.SetInt("playerLevel", playerLevel);
+			return Type("frames 200");
 		}
-		/// <summary>From the menu into the chosen stage, with the task screen up.</summary>
-		public static string Level(params string[] lines)
+		/// <summary>Into that stage from the menu, with the task screen up.</summary>
+		public static string Level(int playerLevel = 0)
 		{
-			return Menu("press levelHolder StartRace", "frames 2") + Type(lines);
+			return Menu(playerLevel) + Type("press levelHolder StartRace", "frames 2");
+		}
+		/// <summary>Into that stage with play started and the lever in drive.</summary>
+		public static void Drive(int playerLevel = 0)
+		{
+			Level(playerLevel);
+			Type("press taskScreen makeTrue", "drag vites 0.9", "frames 1");
 		}
 		public static T Get<T>(string name) where T : class
 		{
 			return GameObject.Find(name).GetComponent<T>();
+		}
+		public static ForMobilePhones Car { get { return Get<ForMobilePhones>("playerCar"); } }
+		/// <summary>Puts the player car where the player would have driven it.</summary>
+		public static void Place(float x, float z, float heading)
+		{
+			GameObject.Find("playerCar").transform.position = new Vector3(x, 0, z);
+			GameObject.Find("playerCar").transform.eulerAngles = new Vector3(0, heading, 0);
 		}
 	}
 }
