@@ -54,6 +54,8 @@ namespace Host
 		static void Press(string objectName, string method, string argument, TextWriter output)
 		{
 			GameObject target = GameObject.Find(objectName);
+			// A button that is not interactable takes no press.
+			if (target != null && target.GetComponent<Button>() != null && !target.GetComponent<Button>().interactable) target = null;
 			int count = argument == null ? 0 : 1;
 			foreach (Component c in target == null ? new Component[0] : target.GetComponents<Component>())
 			{
