@@ -19,9 +19,11 @@ public class stopperScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// kavsakIsBusy clears once busyTime passes 3 seconds.
+		// kavsakIsBusy clears once it has stayed set for 3 seconds.
 		if (kavsakIsBusy){
 			busyTime += Time.deltaTime;
+		} else {
+			busyTime = 0;
 		}
 		if (busyTime > 3) {
 			kavsakIsBusy = false;

@@ -16,6 +16,7 @@ namespace Tests
 		{
 			System.Console.SetError(TextWriter.Null);
 			PlayerPrefs.DeleteAll();
+			UnityEngine.Random.generator = new System.Random(7);
 			Scenes.Start();
 			return Type(lines);
 		}
