@@ -48,9 +48,9 @@ public class levelController : MonoBehaviour {
 									}
 
 									// The random mask puts cars in arbitrary lots; the start and
-									// goal bits are then removed. The same bit index is cleared in
-									// both masks, regardless of which mask holds the start or
-									// goal.
+									// goal bits are then removed: bit n of the first mask and bit
+									// n - 51 of the second (a negative power gives 0 and clears
+									// nothing).
 									levelData.otherCarData[50] = (ulong)Random.Range (0.0f, Mathf.Pow (2, 64.0f));
 			if((levelData.otherCarData[50] & (ulong)Mathf.Pow(2,startPos)) == (ulong)Mathf.Pow (2, startPos))
 						{
@@ -62,13 +62,13 @@ public class levelController : MonoBehaviour {
 						}
 
 					levelData.otherCarData2[50] = (ulong)Random.Range (0.0f, Mathf.Pow (2, 64.0f));
-			if((levelData.otherCarData2[50] & (ulong)Mathf.Pow(2,goalPos)) == (ulong)Mathf.Pow(2,goalPos))
+			if((levelData.otherCarData2[50] & (ulong)Mathf.Pow(2,goalPos-51)) == (ulong)Mathf.Pow(2,goalPos-51))
 						{
-								levelData.otherCarData2[50] -= (ulong)Mathf.Pow (2, goalPos);
+								levelData.otherCarData2[50] -= (ulong)Mathf.Pow (2, goalPos-51);
 						}
-			if((levelData.otherCarData2[50] & (ulong)Mathf.Pow(2,startPos)) == (ulong)Mathf.Pow (2, startPos))
+			if((levelData.otherCarData2[50] & (ulong)Mathf.Pow(2,startPos-51)) == (ulong)Mathf.Pow (2, startPos-51))
 						{
-								levelData.otherCarData2[50] -= (ulong)Mathf.Pow (2, startPos);
+								levelData.otherCarData2[50] -= (ulong)Mathf.Pow (2, startPos-51);
 						}
 
 									levelData.time[50] = 60;

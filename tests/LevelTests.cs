@@ -38,15 +38,20 @@ namespace Tests
 			Assert.Contains("text dayWeather: Weather: Fog and Snowly", shown);
 		}
 
-		[Fact]
-		public void BonusStageGetsARandomStartAndGoalAndSixtySeconds()
+		[Theory]
+		[InlineData(30)]
+		[InlineData(38)]
+		public void BonusStageGetsAFreeRandomStartAndGoalAndSixtySeconds(int seed)
 		{
-			string shown = Play.Level(50) + Play.Type("frames 1", "show");
+			Play.Start();
+			UnityEngine.Random.generator = new System.Random(seed);
+			PlayerPrefs.SetInt("playerLevel", 50);
+			string shown = Play.Type("frames 200", "press levelHolder StartRace", "frames 2", "show");
 			Assert.Contains("text header: Task of Bonus Stages", shown);
-			Assert.Single(Named("goal"));
-			Assert.Single(Named("start"));
 			Assert.Equal(60, Play.Get<timerController>("timerDisplay").timer);
-			Assert.DoesNotContain(Named("objectCar"), c => Vector3.Distance(c.transform.position, GameObject.Find("goal").transform.position) < 0.01f);
+			GameObject goal = Named("goal").Single(), start = Named("start").Single();
+			Assert.DoesNotContain(Named("objectCar"), c => Vector3.Distance(c.transform.position, goal.transform.position) < 0.01f
+				|| Vector3.Distance(c.transform.position, start.transform.position) < 0.01f);
 		}
 
 		[Fact]
