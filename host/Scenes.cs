@@ -205,14 +205,14 @@ namespace Host
 
 			// The menu's states: "menu", the stage screen "ready" (trigger 1), the info screen
 			// "csInfo" (trigger 5), both left by trigger 4; trigger 3 goes to the race; the garage
-			// button (trigger 2) opens the car that "araba" names, and -1 closes it.
+			// shows the car that "araba" names, and -1 closes it.
 			anim.AddState("menu");
 			anim.AddState("ready");
 			anim.AddState("csInfo");
 			anim.AddState("go", new goLevel());
-			anim.AddTransition("menu", "ready", "1");
+			anim.AddTransition(null, "ready", "1");
 			anim.AddTransition("ready", "menu", "4");
-			anim.AddTransition("menu", "csInfo", "5");
+			anim.AddTransition(null, "csInfo", "5");
 			anim.AddTransition("csInfo", "menu", "4");
 			anim.AddTransition(null, "go", "3");
 			anim.AddTransition("go", "menu", exitTime: 0);
@@ -224,7 +224,7 @@ namespace Host
 			for (int n = 0; n < 6; n++)
 			{
 				int car = n;
-				anim.AddTransition("menu", "car" + car, "2", a => a.GetInteger("araba") == car);
+				anim.AddTransition("menu", "car" + car, when: a => a.GetInteger("araba") == car);
 				for (int from = 0; from < 6; from++)
 					if (from != car) anim.AddTransition("car" + from, "car" + car, when: a => a.GetInteger("araba") == car);
 				anim.AddTransition("car" + car, "menu", when: a => a.GetInteger("araba") < 0);

@@ -98,6 +98,12 @@ namespace Tests
 			Play.Type("release 1", "touch 2 950 100", "frames 40", "release 2");
 			Assert.Equal(0, car.hiz);
 			Assert.Equal(8, car.stop1.intensity);
+			// The arrow points from the car to the goal, turned by the car's heading.
+			Vector3 to = GameObject.Find("goal").transform.position - GameObject.Find("playerCar").transform.position;
+			float bearing = 57.29578f * Mathf.Atan(to.z / to.x) + (to.x < 0 ? 180 : 0) - 90;
+			Assert.Equal((bearing + 360) % 360, GameObject.Find("arrow").transform.eulerAngles.z, 1);
+			Vector3 goalDot = GameObject.Find("gPoint").transform.localPosition;
+			Assert.Equal(((80 - 77.5f) / 72.5f - 0.5f) * 300f, goalDot.x, 3);
 			// Low lever is reverse; the wheel turned in its box turns the car.
 			Play.Type("drag vites 0.1", "touch 1 1140 100", "touch 3 266 158", "frames 1", "touch 3 230 229", "frames 1", "touch 3 166 258", "frames 60");
 			Assert.True(car.hiz < 0);

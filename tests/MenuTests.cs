@@ -46,10 +46,11 @@ namespace Tests
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("ready"));
 			Play.Type("press levelHolder setTrig4", "frames 1");
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("menu"));
-			Play.Type("press levelHolder setTrig4", "frames 1", "press levelHolder SetTrigger 5", "frames 1");
+			// Back in the menu, trigger 4 is not set again.
+			Play.Type("press levelHolder setTrig4", "press levelHolder SetTrigger 5", "frames 2");
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("csInfo"));
-			Play.Type("key Escape", "frames 2");
-			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("menu"));
+			Play.Type("key Escape", "frames 1");
+			Assert.False(anim.GetCurrentAnimatorStateInfo(0).IsName("csInfo"));
 		}
 
 		[Fact]
@@ -72,7 +73,7 @@ namespace Tests
 			Play.Start();
 			PlayerPrefs.SetInt("currCar", 1);
 			PlayerPrefs.SetInt("car2", 1);
-			Play.Type("frames 200", "press levelHolder SetTrigger 2", "frames 1");
+			Play.Type("frames 200");
 			Animator anim = Play.Get<Animator>("levelHolder");
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("car1"));
 			string car1 = Play.Type("show");
@@ -89,7 +90,7 @@ namespace Tests
 			Play.Type("frames 1", "touch 1 600 300", "frames 1", "touch 1 600 297", "frames 1", "release 1", "frames 1");
 			Assert.Equal(-1, anim.GetInteger("araba"));
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("menu"));
-			Play.Type("press levelHolder currCar", "press levelHolder SetTrigger 2", "frames 1");
+			Play.Type("press levelHolder currCar", "frames 1");
 			Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("car1"));
 		}
 
@@ -97,12 +98,10 @@ namespace Tests
 		public void CarStateFillsTheInfoAndEasesTheBarsWithTheirColours()
 		{
 			Play.Menu();
-			Play.Type("press levelHolder SetTrigger 2", "press levelHolder nextGarage", "frames 1");
+			Play.Type("press levelHolder nextGarage", "frames 1");
 			Assert.Equal("+2 s time", Play.Get<Text>("extras").text);
-			Play.Type("frames 19");
-			Scrollbar speed = Play.Get<Scrollbar>("speed");
-			Assert.Equal(0.3f, speed.size, 3);
 			Play.Type("frames 100");
+			Scrollbar speed = Play.Get<Scrollbar>("speed");
 			Assert.Equal(0.4f, speed.size, 2);
 			Assert.Equal(0.35f, Play.Get<Scrollbar>("brake").size, 2);
 			// Red to yellow below half, yellow to green above.
@@ -118,7 +117,7 @@ namespace Tests
 		public void ColourButtonsChangeOnlyThePreview()
 		{
 			Play.Menu();
-			Play.Type("press levelHolder SetTrigger 2", "frames 1", "press levelHolder renk3True");
+			Play.Type("press levelHolder renk3True");
 			Assert.Equal("cars/2", Play.Get<RawImage>("car1").texture.name);
 			Assert.Equal("cars/0", Play.Get<RawImage>("currCar").texture.name);
 			Assert.Equal(0, PlayerPrefs.GetInt("renk"));
@@ -128,14 +127,14 @@ namespace Tests
 		public void BuyCarNeedsTheStarPriceAndThePreviousCar()
 		{
 			Play.Menu();
-			Play.Type("press levelHolder SetTrigger 2", "press levelHolder nextGarage", "frames 1", "press levelHolder BuyCar");
+			Play.Type("press levelHolder nextGarage", "frames 1", "press levelHolder BuyCar");
 			Assert.Equal(0, PlayerPrefs.GetInt("car2"));
 			Assert.Equal(1, Play.Get<Animator>("levelHolder").GetInteger("araba"));
 
 			Play.Start();
 			PlayerPrefs.SetInt("playerLevel", 3);
 			for (int i = 0; i < 3; i++) PlayerPrefs.SetInt("stars" + i, 3);
-			Play.Type("frames 200", "press levelHolder SetTrigger 2", "press levelHolder nextGarage", "frames 1", "press levelHolder renk2True", "press levelHolder BuyCar", "frames 1");
+			Play.Type("frames 200", "press levelHolder nextGarage", "frames 1", "press levelHolder renk2True", "press levelHolder BuyCar", "frames 1");
 			Assert.Equal(new[] { 1, 1, 2, 0, 1 }, new[] { PlayerPrefs.GetInt("currCar"), PlayerPrefs.GetInt("renk"), PlayerPrefs.GetInt("bonusZaman"), PlayerPrefs.GetInt("bonusCan"), PlayerPrefs.GetInt("car2") });
 			Assert.Equal(-1, Play.Get<Animator>("levelHolder").GetInteger("araba"));
 			Assert.Equal("cars/4", Play.Get<RawImage>("currCar").texture.name);

@@ -111,6 +111,8 @@ namespace Tests
 			Assert.Equal(0, drive.hiz);
 			string standing = Play.Type("frames 330", "show");
 			Assert.Contains("otonomCar: sound/horn/horn", standing);
+			Play.Place(146, car.transform.position.z + 3, 0);
+			Assert.Contains("otonomCar: crash", Play.Type("frames 1", "show"));
 			// Out of the way, it drives on; standing long far from the player, it is removed.
 			Play.Place(100, 60, 0);
 			Play.Type("frames 3");
