@@ -204,18 +204,20 @@ namespace Host
 			Label("stars", canvas).gameObject.Add<puanGetScript>();
 
 			// The menu's states: "menu", the stage screen "ready" (trigger 1), the info screen
-			// "csInfo" (trigger 5), both left by trigger 4; trigger 3 goes to the race; the garage
+			// "csInfo" (trigger 5), both left by trigger 4; trigger 3 goes to the race ("go", then
+			// "game", where levelHolder waits while it is kept in the game); the garage
 			// shows the car that "araba" names, and -1 closes it.
 			anim.AddState("menu");
 			anim.AddState("ready");
 			anim.AddState("csInfo");
 			anim.AddState("go", new goLevel());
+			anim.AddState("game");
 			anim.AddTransition(null, "ready", "1");
 			anim.AddTransition("ready", "menu", "4");
 			anim.AddTransition(null, "csInfo", "5");
 			anim.AddTransition("csInfo", "menu", "4");
 			anim.AddTransition(null, "go", "3");
-			anim.AddTransition("go", "menu", exitTime: 0);
+			anim.AddTransition("go", "game", exitTime: 0);
 			for (int n = 0; n < 6; n++)
 			{
 				var settings = new CarSettingsState { fSpeed = carBars[n, 0], fBrake = carBars[n, 1], fHanding = carBars[n, 2], iCost = carCost[n], sExtras = carExtras[n], sExtras2 = carExtras2[n] };
