@@ -139,9 +139,9 @@ namespace Tests
 			Assert.Contains("playerCar: crash", crash);
 			Assert.True(car.health < 100 && car.health > 50);
 			Assert.Equal(car.health / car.maxHealth, Play.Get<Scrollbar>("healthBar").size, 2);
-			Assert.False(car.smoke.activeSelf);
+			Assert.False(car.smoke.active);
 			string fail = Play.Type("touch 1 1140 100", "frames 400", "show");
-			Assert.True(car.smoke.activeSelf);
+			Assert.True(car.smoke.active);
 			Assert.Contains("text puanUp: FAIL", fail);
 			Assert.Contains("image durumGostergesi: fail", fail);
 			Assert.Single(fail.Split('\n'), l => l.StartsWith("[ad] interstitial"));

@@ -27,21 +27,14 @@ namespace UnityEngine
 		public static implicit operator bool(Object o) { return Alive(o); }
 		public override bool Equals(object other) { return other is Object o ? this == o : base.Equals(other); }
 		public override int GetHashCode() { return base.GetHashCode(); }
-		public override string ToString() { return name; }
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			if (original is GameObject go) return (T)(Object)go.Clone();
-			if (original is Component c) return (T)(Object)c.gameObject.Clone().GetComponent(c.GetType());
-			return original;
-		}
+		/// <summary>Copies a GameObject (the scripts copy no other kind).</summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			T copy = Instantiate(original);
-			Transform t = copy is GameObject g ? g.transform : (copy as Component).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return copy;
+			GameObject copy = (original as GameObject).Clone();
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
+			return (T)(Object)copy;
 		}
 		/// <summary>Takes effect at the end of the frame, as in Unity.</summary>
 		public static void Destroy(Object obj) { if (Alive(obj)) Engine.destroyQueue.Add(obj); }
@@ -68,12 +61,10 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return (Transform)components[0]; } }
-		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy
 		{
 			get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
-		/// <summary>The old name of activeSelf, as the scripts read it.</summary>
 		public bool active { get { return activeSelfValue; } set { activeSelfValue = value; } }
 		public void SetActive(bool value) { activeSelfValue = value; }
 
@@ -86,7 +77,6 @@ namespace UnityEngine
 		}
 		public T GetComponent<T>() where T : class { return components.OfType<T>().FirstOrDefault(); }
 		public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
-		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 		public T GetComponentInChildren<T>() where T : class
 		{
 			if (!activeInHierarchy) return null;
@@ -233,8 +223,8 @@ namespace UnityEngine
 				value?.children.Add(this);
 			}
 		}
-		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public Vector3 lossyScale
+		internal Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
+		internal Vector3 lossyScale
 		{
 			get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
 		}

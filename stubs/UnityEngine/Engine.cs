@@ -116,7 +116,7 @@ namespace UnityEngine
 		public static int height = 720;
 	}
 
-	public enum KeyCode { None, Escape }
+	public enum KeyCode { Escape }
 
 	public struct Touch
 	{
@@ -189,8 +189,6 @@ namespace UnityEngine
 		public static void DeleteAll() { Values.Clear(); }
 		public static IEnumerable<KeyValuePair<string, int>> All { get { return Values.OrderBy(p => p.Key, StringComparer.Ordinal); } }
 		public static void Save() { File.WriteAllLines(path, Values.Select(p => p.Key + " " + p.Value)); }
-		/// <summary>Forgets what is in memory, so the next read comes from the file.</summary>
-		public static void Reload() { values = null; }
 	}
 
 	/// <summary>What the host registered under a name, else null.</summary>
