@@ -28,14 +28,15 @@ namespace Tests
 			Play.Type("frames 300");
 			Assert.InRange(first.GetComponent<otonomCar>().hiz, 0.07f, 0.1f);
 			int most = 0;
-			bool turnedOrStraight = false;
+			float lastHeading = -1;
 			for (int f = 0; f < 900 && first != null; f++)
 			{
 				Play.Type("frames 1");
 				most = System.Math.Max(most, Cars().Length);
-				if (first != null) turnedOrStraight |= first.transform.position.x > 150 || first.transform.position.z > 60;
+				if (first != null && (first.transform.position.x > 153.5f || first.transform.position.z > 51)) lastHeading = first.transform.eulerAngles.y;
 			}
-			Assert.True(turnedOrStraight);
+			// Out of the junction right or straight on, a trackLast marker set the heading exactly.
+			Assert.True(lastHeading == 90 || lastHeading == 0);
 			Assert.True(first == null);
 			Assert.InRange(most, 2, 3);
 		}
@@ -128,7 +129,13 @@ namespace Tests
 			GameObject marker = GameObject.Find("trackFirst");
 			marker.tag = "left";
 			marker.transform.eulerAngles = new Vector3(0, 270, 0);
-			for (int f = 0; f < 1200 && car != null && car.transform.position.z < 44; f++) Play.Type("frames 1");
+			bool lightBrake = false;
+			for (int f = 0; f < 1200 && car != null && car.transform.position.z < 44; f++)
+			{
+				Play.Type("frames 1");
+				lightBrake |= car.GetComponent<otonomCar>().hafifFren;
+			}
+			Assert.True(lightBrake);
 			Assert.InRange(car.transform.eulerAngles.y, 265, 275);
 			Assert.True(car.transform.position.x < 146);
 		}
