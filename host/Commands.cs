@@ -55,7 +55,8 @@ namespace Host
 		{
 			GameObject target = GameObject.Find(objectName);
 			// A button that is not interactable takes no press.
-			if (target != null && target.GetComponent<Button>() != null && !target.GetComponent<Button>().interactable) target = null;
+			Button button = target == null ? null : target.GetComponent<Button>();
+			if (button != null && !button.interactable) target = null;
 			int count = argument == null ? 0 : 1;
 			foreach (Component c in target == null ? new Component[0] : target.GetComponents<Component>())
 			{

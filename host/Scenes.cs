@@ -12,7 +12,6 @@ namespace Host
 		public static void Start()
 		{
 			Engine.Reset();
-			Time.timeScale = 1;
 			RegisterResources();
 			Engine.RegisterScene("logo", BuildLogo);
 			Engine.RegisterScene("0", BuildMenu);

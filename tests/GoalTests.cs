@@ -11,12 +11,9 @@ namespace Tests
 		/// <summary>Stage 1 with the car stopped in the goal lot at that heading.</summary>
 		static string Park(float heading, bool again = false)
 		{
-			if (again) Play.Type("press again againLevel", "frames 2", "press taskScreen makeTrue", "drag vites 0.9", "frames 1");
+			if (again) { Play.Type("press again againLevel", "frames 2"); Play.Go(); }
 			else Play.Drive(0);
-			Play.Type("touch 1 1140 100", "frames 1", "release 1", "touch 2 950 100", "frames 3", "release 2");
-			Vector3 goal = GameObject.Find("goal").transform.position;
-			Play.Place(goal.x, goal.z, heading);
-			return Play.Type("frames 30", "show");
+			return Play.Park(heading);
 		}
 
 		[Fact]
@@ -54,19 +51,16 @@ namespace Tests
 			// Stage 13 (index 12) divides the time left by 0.5: 30 % left gives 60 points.
 			Play.Drive(12);
 			Play.Get<timerController>("timerDisplay").timerLeft = Play.Get<timerController>("timerDisplay").timer * 0.3f;
-			Vector3 goal = GameObject.Find("goal").transform.position;
-			Play.Place(goal.x, goal.z, 0);
-			Play.Type("frames 30");
+			Play.Park(0);
 			Assert.InRange(Play.Car.pTime, 57, 60);
 			Assert.Equal(13, PlayerPrefs.GetInt("playerLevel"));
 			Assert.Equal(2, PlayerPrefs.GetInt("stars12"));
 			// Replaying a lower stage does not take the unlocked stage back.
 			Play.Type("press home goHome", "frames 2");
 			for (int i = 0; i < 13; i++) Play.Type("press levelHolder PreviousLevel");
-			Play.Type("press levelHolder StartRace", "frames 2", "press taskScreen makeTrue", "drag vites 0.9", "frames 1");
-			Vector3 first = GameObject.Find("goal").transform.position;
-			Play.Place(first.x, first.z, 0);
-			Play.Type("frames 30");
+			Play.Type("press levelHolder StartRace", "frames 2");
+			Play.Go();
+			Play.Park(0);
 			Assert.Equal(13, PlayerPrefs.GetInt("playerLevel"));
 			Assert.Equal(3, PlayerPrefs.GetInt("stars0"));
 		}
@@ -75,9 +69,7 @@ namespace Tests
 		public void BonusStageWinUnlocksNothingFurther()
 		{
 			Play.Drive(50);
-			Vector3 goal = GameObject.Find("goal").transform.position;
-			Play.Place(goal.x, goal.z, 0);
-			Assert.Contains("image durumGostergesi: success", Play.Type("frames 30", "show"));
+			Assert.Contains("image durumGostergesi: success", Play.Park(0));
 			Assert.Equal(50, PlayerPrefs.GetInt("playerLevel"));
 		}
 

@@ -85,10 +85,8 @@ namespace Tests
 
 		static void Win()
 		{
-			Play.Type("press taskScreen makeTrue", "drag vites 0.9", "frames 1", "touch 1 1140 100", "frames 1", "release 1", "touch 2 950 100", "frames 3", "release 2");
-			Vector3 goal = GameObject.Find("goal").transform.position;
-			Play.Place(goal.x, goal.z, 0);
-			Play.Type("frames 30");
+			Play.Go();
+			Play.Park(0);
 		}
 
 		[Fact]

@@ -43,6 +43,11 @@ namespace Tests
 		public static void Drive(int playerLevel = 0)
 		{
 			Level(playerLevel);
+			Go();
+		}
+		/// <summary>Closes the task screen and puts the lever in drive.</summary>
+		public static void Go()
+		{
 			Type("press taskScreen makeTrue", "drag vites 0.9", "frames 1");
 		}
 		public static T Get<T>(string name) where T : class
@@ -50,6 +55,15 @@ namespace Tests
 			return GameObject.Find(name).GetComponent<T>();
 		}
 		public static ForMobilePhones Car { get { return Get<ForMobilePhones>("playerCar"); } }
+		/// <summary>Stops the car in the goal lot at that heading (a touch of gas, then the
+		/// brake, as a player arrives) and runs the frames the park goal needs.</summary>
+		public static string Park(float heading)
+		{
+			Type("touch 1 1140 100", "frames 1", "release 1", "touch 2 950 100", "frames 3", "release 2");
+			Vector3 goal = GameObject.Find("goal").transform.position;
+			Place(goal.x, goal.z, heading);
+			return Type("frames 30", "show");
+		}
 		/// <summary>Puts the player car where the player would have driven it.</summary>
 		public static void Place(float x, float z, float heading)
 		{

@@ -82,8 +82,12 @@ namespace UnityEngine
 
 		static IEnumerable<T> Behaviours<T>() where T : Behaviour
 		{
-			return objects.Where(o => !o.destroyed && o.activeInHierarchy)
-				.SelectMany(o => o.components.OfType<T>()).Where(b => b.enabled);
+			return Active<T>().Where(b => b.enabled);
+		}
+		/// <summary>The components of that kind on the scene's active objects.</summary>
+		internal static IEnumerable<T> Active<T>() where T : Component
+		{
+			return objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<T>());
 		}
 
 		/// <summary>Takes an object and its children out of the scene for good.</summary>

@@ -40,8 +40,7 @@ namespace UnityEngine
 
 		internal static void Step()
 		{
-			var colliders = Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy)
-				.SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToList();
+			var colliders = Engine.Active<Collider>().Where(c => c.enabled).ToList();
 			var centre = colliders.Select(c => c.transform.position).ToList();
 			var extent = colliders.Select(c => c.HalfExtents).ToList();
 			var root = colliders.Select(c => c.transform.root).ToList();
