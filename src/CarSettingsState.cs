@@ -63,24 +63,23 @@ public class CarSettingsState : StateMachineBehaviour {
 
 		 
 				// Each frame moves the bar 0.005 toward its target, so going from 0.2 to 0.8 takes
-				// 120 frames. Since the step is fixed, a target that is not a multiple of 0.005
-				// from the start makes the bar jitter around it.
+				// 120 frames. The last step stops on the target.
 				if (fSpeedCurr < fSpeed) {
-						GameObject.Find ("speed").GetComponent<Scrollbar> ().size += 0.005f;
+						GameObject.Find ("speed").GetComponent<Scrollbar> ().size = Mathf.Min (fSpeedCurr + 0.005f, fSpeed);
 				} else if (fSpeedCurr > fSpeed) {
-						GameObject.Find ("speed").GetComponent<Scrollbar> ().size -= 0.005f;
+						GameObject.Find ("speed").GetComponent<Scrollbar> ().size = Mathf.Max (fSpeedCurr - 0.005f, fSpeed);
 				}
 
 				if (fBrakeCurr < fBrake) {
-						GameObject.Find ("brake").GetComponent<Scrollbar> ().size += 0.005f;
+						GameObject.Find ("brake").GetComponent<Scrollbar> ().size = Mathf.Min (fBrakeCurr + 0.005f, fBrake);
 				} else if (fBrakeCurr > fBrake) {
-						GameObject.Find ("brake").GetComponent<Scrollbar> ().size -= 0.005f;
+						GameObject.Find ("brake").GetComponent<Scrollbar> ().size = Mathf.Max (fBrakeCurr - 0.005f, fBrake);
 				}
 
 				if (fHandingCurr < fHanding) {
-						GameObject.Find ("handing").GetComponent<Scrollbar> ().size += 0.005f;
+						GameObject.Find ("handing").GetComponent<Scrollbar> ().size = Mathf.Min (fHandingCurr + 0.005f, fHanding);
 				} else if (fHandingCurr > fHanding) {
-						GameObject.Find ("handing").GetComponent<Scrollbar> ().size -= 0.005f;
+						GameObject.Find ("handing").GetComponent<Scrollbar> ().size = Mathf.Max (fHandingCurr - 0.005f, fHanding);
 				}
 		}
 

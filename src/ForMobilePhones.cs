@@ -136,6 +136,9 @@ public class ForMobilePhones : MonoBehaviour {
 		health = 100 + PlayerPrefs.GetInt("bonusCan");
 		maxHealth = health;
 		
+		// Gear 0's range, so the engine pitch has bounds before the gas is first pressed.
+		maxGearRatio = gearRatio[0];
+		
 		//yıldızlar
 		star1 = GameObject.Find("star1");
 		star1Resmi = star1.GetComponent<RawImage>();
@@ -525,7 +528,9 @@ public class ForMobilePhones : MonoBehaviour {
 					if(Input.touchCount > 0){
 						asama = 5;
 						starWait = 0;
-						GetComponent<AudioSource>().PlayOneShot(Resources.Load("sound/success") as AudioClip);
+						if(pSUM > 100){
+							GetComponent<AudioSource>().PlayOneShot(Resources.Load("sound/success") as AudioClip);
+						}
 					}
 				}else if(asama == 5){
 					if(pSUM > 200){
@@ -545,7 +550,9 @@ public class ForMobilePhones : MonoBehaviour {
 					if(Input.touchCount > 0){
 						asama = 6;
 						starWait = 0;
-						GetComponent<AudioSource>().PlayOneShot(Resources.Load("sound/success") as AudioClip);
+						if(pSUM > 200){
+							GetComponent<AudioSource>().PlayOneShot(Resources.Load("sound/success") as AudioClip);
+						}
 					}
 				}else if(asama == 6 && pSUM > 280){
 					star3Resmi.enabled = true;
@@ -668,7 +675,7 @@ public class ForMobilePhones : MonoBehaviour {
 				}else if(!goalTrigger && failTrigger){
 					goalTrigger = false;
 					failTrigger = false;
-				}else if(!goalTrigger && !failTrigger){
+				}else{
 					goalTrigger = false;
 					failTrigger = false;
 				}
@@ -791,9 +798,9 @@ public class ForMobilePhones : MonoBehaviour {
 				}else if(gas){
 					gasOn = true;
 					if(vitesScrollbar.value >= 0 && vitesScrollbar.value < 0.286 && !gazKes){
-						hiz += ((KatsayiMaximumHiz - hiz / KatsayiHizlanmaLinear)/KatsayiHizlanma) * (Time.deltaTime / 0.0167f);
+						hiz += ((-KatsayiMaximumHiz - hiz / KatsayiHizlanmaLinear)/KatsayiHizlanma) * (Time.deltaTime / 0.0167f);
 					}else if(vitesScrollbar.value > 0.572 && vitesScrollbar.value < 0.858 && !gazKes){
-						hiz += ((-KatsayiMaximumHiz-hiz)/KatsayiHizlanma);
+						hiz += ((KatsayiMaximumHiz-hiz)/KatsayiHizlanma) * (Time.deltaTime / 0.0167f);
 					}
 					acc_pedaliResmi.texture = Resources.Load("acc_on") as Texture;
 				}else{
@@ -849,6 +856,9 @@ public class ForMobilePhones : MonoBehaviour {
 					}
 					stop1.intensity = 8f;
 					stop2.intensity = 8f;
+				}else{
+					stop1.intensity = 0f;
+					stop2.intensity = 0f;
 				}
 				
 				playersCar.transform.Translate(new Vector3(0,0,0.5f*hiz* Time.deltaTime *60) );

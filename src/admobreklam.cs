@@ -30,7 +30,11 @@ public class admobreklam : MonoBehaviour
     public void RequestBanner()
     {
         string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
-        // Each call creates a new banner view at the top of the screen.
+        // Each call replaces the banner view at the top of the screen.
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);

@@ -47,11 +47,12 @@ public class levelController : MonoBehaviour {
 										levelData.startLot2[50] = (ulong)(Mathf.Pow(2,startPos-51));
 									}
 
-									// The random mask puts cars in arbitrary lots; the start and
-									// goal bits are then removed: bit n of the first mask and bit
-									// n - 51 of the second (a negative power gives 0 and clears
-									// nothing).
-									levelData.otherCarData[50] = (ulong)Random.Range (0.0f, Mathf.Pow (2, 64.0f));
+									// The random masks put cars in arbitrary lots, each lot's bit
+									// drawn on its own: bits 0 to 50 of the first mask and 0 to 42
+									// of the second. The start and goal bits are then removed: bit
+									// n of the first mask and bit n - 51 of the second (a negative
+									// power gives 0 and clears nothing).
+									levelData.otherCarData[50] = (ulong)Random.Range (0, 1 << 26) << 25 | (ulong)Random.Range (0, 1 << 25);
 			if((levelData.otherCarData[50] & (ulong)Mathf.Pow(2,startPos)) == (ulong)Mathf.Pow (2, startPos))
 						{
 								levelData.otherCarData[50] -= (ulong)Mathf.Pow (2, startPos);
@@ -61,7 +62,7 @@ public class levelController : MonoBehaviour {
 								levelData.otherCarData[50] -= (ulong)Mathf.Pow (2, goalPos);
 						}
 
-					levelData.otherCarData2[50] = (ulong)Random.Range (0.0f, Mathf.Pow (2, 64.0f));
+					levelData.otherCarData2[50] = (ulong)Random.Range (0, 1 << 22) << 21 | (ulong)Random.Range (0, 1 << 21);
 			if((levelData.otherCarData2[50] & (ulong)Mathf.Pow(2,goalPos-51)) == (ulong)Mathf.Pow(2,goalPos-51))
 						{
 								levelData.otherCarData2[50] -= (ulong)Mathf.Pow (2, goalPos-51);

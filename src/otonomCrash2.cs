@@ -72,7 +72,7 @@ public class otonomCrash2 : MonoBehaviour {
 			{
 				parentCar.freneBasildi = false;
 			}
-			else if(sc.state == "busy" || sc.kavsakIsBusy == true) {
+			else if(sc.state == "busy" || sc.kavsakIsBusy == true || sc.state == "ready") {
 				parentCar.freneBasildi = true;
 			}
 		}

@@ -32,6 +32,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DrivingThroughTheGoalAndStoppingElsewhereIsNoPark()
+		{
+			Play.Drive(0);
+			Vector3 goal = GameObject.Find("goal").transform.position;
+			Play.Type("touch 1 1140 100", "frames 20");
+			Play.Place(goal.x, goal.z, 0);
+			Play.Type("frames 3", "release 1");
+			Play.Place(129.5f, 66, 0);
+			string stopped = Play.Type("touch 2 950 100", "frames 60", "release 2", "frames 30", "show");
+			Assert.Equal(0, Play.Car.hiz);
+			Assert.DoesNotContain("image durumGostergesi: success", stopped);
+		}
+
+		[Fact]
 		public void ParkingPointsFollowTheHeadingAndALowerScoreKeepsTheBest()
 		{
 			Park(92);

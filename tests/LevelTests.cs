@@ -52,6 +52,8 @@ namespace Tests
 			GameObject goal = Named("goal").Single(), start = Named("start").Single();
 			Assert.DoesNotContain(Named("objectCar"), c => Vector3.Distance(c.transform.position, goal.transform.position) < 0.01f
 				|| Vector3.Distance(c.transform.position, start.transform.position) < 0.01f);
+			// Every lot's bit is drawn, the low ones too.
+			Assert.InRange(Enumerable.Range(0, 39).Count(lot => Named("objectCar").Any(c => Vector3.Distance(c.transform.position, Scenes.LotPosition(lot)) < 0.01f)), 10, 39);
 		}
 
 		[Fact]
@@ -84,6 +86,7 @@ namespace Tests
 		public void DrivingFollowsGasBrakeSteeringAndTheLever()
 		{
 			Play.Drive(0);
+			Assert.Equal(Play.Car.picthOffset, Play.Car.GetComponent<AudioSource>().pitch);
 			Assert.Contains("playerCar: vitesGecis", Play.Type("show"));
 			Assert.Equal(5f / 7, Play.Get<Scrollbar>("vites").value, 4);
 			string gas = Play.Type("touch 1 1140 100", "frames 40", "show");

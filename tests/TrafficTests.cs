@@ -74,6 +74,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CarsWaitAtAReadyStopUntilItsTurn()
+		{
+			Play.Drive(0);
+			// stop1 is ready, but its turn does not come.
+			Stop(1).Index = 0;
+			Stop(1).state = "ready";
+			GameObject waiting = null;
+			for (int f = 0; f < 1200 && waiting == null; f++)
+			{
+				Play.Type("frames 1");
+				waiting = Cars().FirstOrDefault(c => c.GetComponent<otonomCar>().hiz == 0 && c.transform.position.z > 30);
+			}
+			float z = waiting.transform.position.z;
+			Play.Type("frames 180");
+			Assert.Equal(0, waiting.GetComponent<otonomCar>().hiz);
+			Assert.Equal(z, waiting.transform.position.z);
+		}
+
+		[Fact]
 		public void JunctionIsMarkedBusyWhileEachCarCrosses()
 		{
 			Play.Drive(0);

@@ -89,6 +89,12 @@ namespace GoogleMobileAds.Api
         {
             Console.WriteLine("[ad] banner " + adUnitId + " " + adSize.Width + "x" + adSize.Height + " shown at " + position);
         }
+
+        // Takes the banner off the screen.
+        public void Destroy()
+        {
+            Console.WriteLine("[ad] banner " + adUnitId + " removed");
+        }
     }
 
     // The game only holds a field of this type.

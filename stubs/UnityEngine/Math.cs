@@ -89,6 +89,8 @@ namespace UnityEngine
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+		public static float Min(float a, float b) { return Math.Min(a, b); }
+		public static float Max(float a, float b) { return Math.Max(a, b); }
 		internal static float Clamp01(float value) { return value < 0 ? 0 : value > 1 ? 1 : value; }
 	}
 
