@@ -9,6 +9,7 @@ namespace Tests
 	public class LevelTests
 	{
 		static GameObject[] Named(string name) { return Engine.Objects.Where(o => o.name == name).ToArray(); }
+		static bool OnLot(GameObject car, int lot) { return Vector3.Distance(car.transform.position, Scenes.LotPosition(lot)) < 0.01f; }
 
 		[Fact]
 		public void LevelBuildPutsParkedCarsGoalAndStartAtTheStageLots()
@@ -18,7 +19,7 @@ namespace Tests
 			for (int bit = 0; bit < 51; bit++) if ((0x27264CC431A61uL >> bit & 1) == 1) parked.Add(bit);
 			for (int bit = 0; bit + 51 <= 93; bit++) if ((0x3440A003C06uL >> bit & 1) == 1) parked.Add(bit + 51);
 			Assert.Contains("objectCar x" + parked.Count, shown);
-			Assert.True(Named("objectCar").All(c => parked.Any(lot => Vector3.Distance(c.transform.position, Scenes.LotPosition(lot)) < 0.01f)));
+			Assert.True(Named("objectCar").All(c => parked.Any(lot => OnLot(c, lot))));
 			Assert.True(Named("objectCar").All(c => c.GetComponent<Renderer>().material.mainTexture != null));
 			Assert.Equal(Scenes.LotPosition(28).ToString(), GameObject.Find("goal").transform.position.ToString());
 			Assert.Equal(Scenes.LotPosition(95).ToString(), GameObject.Find("playerCar").transform.position.ToString());
@@ -53,7 +54,7 @@ namespace Tests
 			Assert.DoesNotContain(Named("objectCar"), c => Vector3.Distance(c.transform.position, goal.transform.position) < 0.01f
 				|| Vector3.Distance(c.transform.position, start.transform.position) < 0.01f);
 			// Every lot's bit is drawn, the low ones too.
-			Assert.InRange(Enumerable.Range(0, 39).Count(lot => Named("objectCar").Any(c => Vector3.Distance(c.transform.position, Scenes.LotPosition(lot)) < 0.01f)), 10, 39);
+			Assert.InRange(Enumerable.Range(0, 39).Count(lot => Named("objectCar").Any(c => OnLot(c, lot))), 10, 39);
 		}
 
 		[Fact]
