@@ -928,9 +928,7 @@ public class ForMobilePhones : MonoBehaviour {
 											}else if(direksiyonAcisi < -KatsayiDireksiyonAcisiMaks){
 												direksiyonAcisi = -KatsayiDireksiyonAcisiMaks;
 											}else{
-												// -57.29578 turns radians into degrees for the UI
-												// rotation.
-												direksiyonResmi.transform.Rotate(0,0,-57.29578f*deltaAci);
+												direksiyonResmi.transform.Rotate(0,0,-Mathf.Rad2Deg*deltaAci);
 												solOn.transform.RotateAround (solOn.transform.position, Vector3.up, deltaAci * KatsayiTekerlekRot);
 												sagOn.transform.RotateAround (sagOn.transform.position, Vector3.up, deltaAci * KatsayiTekerlekRot);
 											} 
@@ -948,12 +946,12 @@ public class ForMobilePhones : MonoBehaviour {
 				if(ilkAciHesaplandi == false){
 					if(direksiyonAcisi > 0){
 						direksiyonAcisi -= Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici*Time.deltaTime*60;
-						direksiyonResmi.transform.Rotate(0,0,57.29578f*(Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici));
+						direksiyonResmi.transform.Rotate(0,0,Mathf.Rad2Deg*(Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici));
 						solOn.transform.RotateAround (solOn.transform.position, Vector3.up, -Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici * KatsayiTekerlekRot);
 						sagOn.transform.RotateAround (sagOn.transform.position, Vector3.up , -Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici * KatsayiTekerlekRot);
 					}else{
 						direksiyonAcisi -= Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici*Time.deltaTime*60;
-						direksiyonResmi.transform.Rotate(0,0,57.29578f*(Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici));
+						direksiyonResmi.transform.Rotate(0,0,Mathf.Rad2Deg*(Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici));
 						solOn.transform.RotateAround (solOn.transform.position, Vector3.up, -Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici * KatsayiTekerlekRot);
 						sagOn.transform.RotateAround (sagOn.transform.position, Vector3.up, -Mathf.Abs(hiz)*direksiyonAcisi/KatsayiDireksiyonSabitleyici* KatsayiTekerlekRot);
 					}

@@ -34,7 +34,7 @@ public class yonScript : MonoBehaviour {
 		Vector3 temp = gameObject.GetComponent<Transform>().eulerAngles;
 		// Atan covers only -90 to 90, so 180 is added when x < 0; e.g. x = -1, z = 1 gives -45 +
 		// 180 = 135. x = 0 divides to infinity and gives ±90.
-		float temp2 = ( 57.29578f* Mathf.Atan(z/x));
+		float temp2 = ( Mathf.Rad2Deg* Mathf.Atan(z/x));
 		if(x<0){
 			temp2 +=180;
 		}

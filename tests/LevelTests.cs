@@ -104,7 +104,7 @@ namespace Tests
 			Assert.Equal(8, car.stop1.intensity);
 			// The arrow points from the car to the goal, turned by the car's heading.
 			Vector3 to = GameObject.Find("goal").transform.position - GameObject.Find("playerCar").transform.position;
-			float bearing = 57.29578f * Mathf.Atan(to.z / to.x) + (to.x < 0 ? 180 : 0) - 90;
+			float bearing = Mathf.Rad2Deg * Mathf.Atan(to.z / to.x) + (to.x < 0 ? 180 : 0) - 90;
 			Assert.Equal((bearing + 360) % 360, GameObject.Find("arrow").transform.eulerAngles.z, 1);
 			Vector3 goalDot = GameObject.Find("gPoint").transform.localPosition;
 			Assert.Equal(((80 - 77.5f) / 72.5f - 0.5f) * 300f, goalDot.x, 3);

@@ -84,6 +84,7 @@ namespace UnityEngine
 	{
 		public const float PI = (float)Math.PI;
 		internal const float Deg2Rad = PI / 180f;
+		public const float Rad2Deg = 1f / Deg2Rad;
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Atan(float f) { return (float)Math.Atan(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
