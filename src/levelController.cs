@@ -99,7 +99,7 @@ public class levelController : MonoBehaviour {
 						if(sira <= 93)
 						{
 								lotPos = GameObject.Find("lot" + sira);
-								car = (GameObject)Instantiate(Resources.Load("objectCar" + Random.Range (1, 16))as GameObject, lotPos.transform.position , lotPos.transform.rotation);
+								car = Instantiate(Resources.Load("objectCar" + Random.Range (1, 16))as GameObject, lotPos.transform.position , lotPos.transform.rotation);
 								car.name = "objectCar";
 						}
 					}
@@ -111,14 +111,14 @@ public class levelController : MonoBehaviour {
 						// Log base 2 of a single set bit gives the lot index, e.g. 8 gives lot 3.
 						sira = (int)Mathf.Floor(Mathf.Log(levelData.goalLot[currentLevel],2));
 						lotPos = GameObject.Find ("lot" + sira);
-						car = (GameObject)Instantiate(goalObject, lotPos.transform.position, lotPos.transform.rotation);
+						car = Instantiate(goalObject, lotPos.transform.position, lotPos.transform.rotation);
 						car.name = "goal";
 				}
 				if(levelData.startLot[currentLevel] != 0)
 				{
 						sira = (int)Mathf.Floor(Mathf.Log(levelData.startLot[currentLevel],2));
 						lotPos = GameObject.Find ("lot" + sira);
-						car = (GameObject)Instantiate(startObject, lotPos.transform.position, lotPos.transform.rotation);
+						car = Instantiate(startObject, lotPos.transform.position, lotPos.transform.rotation);
 						car.name = "start";
 				}
 				
@@ -132,7 +132,7 @@ public class levelController : MonoBehaviour {
 						if((sira + 51) <= 93)
 						{
 								lotPos = GameObject.Find("lot" + (sira+51));
-								car = (GameObject)Instantiate(Resources.Load("objectCar" + Random.Range (1, 16))as GameObject, lotPos.transform.position , lotPos.transform.rotation);
+								car = Instantiate(Resources.Load("objectCar" + Random.Range (1, 16))as GameObject, lotPos.transform.position , lotPos.transform.rotation);
 								car.name = "objectCar";
 						}
 				}
@@ -144,14 +144,14 @@ public class levelController : MonoBehaviour {
 						sira = (int)Mathf.Floor(Mathf.Log(levelData.goalLot2[currentLevel],2)) + 51;
 						lotPos = GameObject.Find ("lot" + sira);
 						car = new GameObject();
-						car = (GameObject)Instantiate(goalObject, lotPos.transform.position, lotPos.transform.rotation);
+						car = Instantiate(goalObject, lotPos.transform.position, lotPos.transform.rotation);
 						car.name = "goal";
 				}
 				if(levelData.startLot2[currentLevel] != 0)
 				{
 						sira = (int)Mathf.Floor(Mathf.Log(levelData.startLot2[currentLevel],2));
 						lotPos = GameObject.Find ("lot" + (sira + 51));
-						car = (GameObject)Instantiate(startObject, lotPos.transform.position, lotPos.transform.rotation);
+						car = Instantiate(startObject, lotPos.transform.position, lotPos.transform.rotation);
 						car.name = "start";
 				}
 		
