@@ -72,7 +72,7 @@ public class ForMobilePhones : MonoBehaviour {
 	private float minGearRatio;
 	private float maxGearRatio;
 	private float pitchEngine;
-	private int a;
+	private int eskiPuan;
 	private int currLevel;
 	private float p1;
 	public int goalMode;
@@ -648,11 +648,11 @@ public class ForMobilePhones : MonoBehaviour {
             			if(PlayerPrefs.GetInt("playerLevel") <= currLevel && currLevel < 50){
             				PlayerPrefs.SetInt("playerLevel", currLevel + 1);
             			}
-            			a = PlayerPrefs.GetInt("level" + currLevel);
+            			eskiPuan = PlayerPrefs.GetInt("level" + currLevel);
             			// Saves the total only when it beats the stored best. highScore then
             			// decides whether star counts are written here and in the counting
             			// animation.
-            			if(a < (int)(pHealth + pParking + pTime)){
+            			if(eskiPuan < (int)(pHealth + pParking + pTime)){
             				PlayerPrefs.SetInt("level" + currLevel, (int)(pHealth + pParking + pTime));
             				highScore = true;
             			}
@@ -736,8 +736,8 @@ public class ForMobilePhones : MonoBehaviour {
             if(PlayerPrefs.GetInt("playerLevel") <= currLevel && currLevel < 50){
             	PlayerPrefs.SetInt("playerLevel", currLevel + 1);
             }
-            a = PlayerPrefs.GetInt("level" + currLevel);
-            if(a < (int)(pHealth + pParking + pTime)){
+            eskiPuan = PlayerPrefs.GetInt("level" + currLevel);
+            if(eskiPuan < (int)(pHealth + pParking + pTime)){
             	PlayerPrefs.SetInt("level" + currLevel, (int)(pHealth + pParking + pTime));
             	highScore = true;
             }
@@ -872,22 +872,21 @@ public class ForMobilePhones : MonoBehaviour {
 				}
 				
 				if(Input.touchCount > 0) { //TOUCH INPUT
-					// Despite its name, the flag is true when some touch is inside the steering
-					// box. With no touch there, the reference angle is cleared so the wheel
-					// re-centres.
-					bool direksiyonBolgesindeDegilim = false;
+					// The flag is true when some touch is inside the steering box. With no touch
+					// there, the reference angle is cleared so the wheel re-centres.
+					bool direksiyonBolgesindeyim = false;
 					for(int i = 0; i < Input.touchCount; i++){
 						if(Input.touches[i].position.x > minX * Screen.width){
 							if(Input.touches[i].position.x < maxX * Screen.width){
 								if(Input.touches[i].position.y > minY * Screen.height){
 									if(Input.touches[i].position.y < maxY * Screen.height){
-										direksiyonBolgesindeDegilim = true;
+										direksiyonBolgesindeyim = true;
 									}
 								}
 							}
 						}
 					}
-					if(direksiyonBolgesindeDegilim == false){
+					if(direksiyonBolgesindeyim == false){
 						ilkAciHesaplandi = false;
 					}
 					
@@ -1061,8 +1060,8 @@ public class ForMobilePhones : MonoBehaviour {
 				if(PlayerPrefs.GetInt("playerLevel") <= currLevel && currLevel < 50){
 					PlayerPrefs.SetInt("playerLevel", currLevel + 1);
 				}
-				a = PlayerPrefs.GetInt("level" + currLevel);
-				if(a < (int)(pHealth + pParking + pTime)){
+				eskiPuan = PlayerPrefs.GetInt("level" + currLevel);
+				if(eskiPuan < (int)(pHealth + pParking + pTime)){
 					PlayerPrefs.SetInt("level" + currLevel, (int)(pHealth + pParking + pTime));
 					highScore = true;
 				}
