@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class flashTaskTrueSc : MonoBehaviour{
 		/// <summary>
-		/// Presumably called from a UI event; requires an object named playerCar to exist.
+		/// Called by the task screen's button; requires an object named playerCar to exist.
 		/// </summary>
 		public void makeTrue(){
 				GameObject.Find ("playerCar").GetComponent <ForMobilePhones> ().taskFlashTrue ();

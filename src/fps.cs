@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class fps : MonoBehaviour {
 		public Text fpsText;
-		float mesafe=0;
+		float kareSayisi=0;
 		float zaman=0;
 		// Use this for initialization
 		void Start () {
@@ -12,14 +12,14 @@ public class fps : MonoBehaviour {
 		
 		// Update is called once per frame
 		void Update () {
-				if (mesafe < 25) {
+				if (kareSayisi < 25) {
 						zaman += Time.deltaTime;
-						mesafe++;
+						kareSayisi++;
 				}
 				else
 				{
 						fpsText.text = (1/(zaman/25)).ToString("##.0");
-						mesafe = 0;
+						kareSayisi = 0;
 						zaman = 0;
 				}
 		}
